@@ -22,7 +22,7 @@ namespace Taltenia.Core
             this.extensionsWS = "http://ws.example/beService.php";
         }
     }
-    class configXML
+    public class configXML
     {
         static string configfullfilename;
         static config myconfig;
