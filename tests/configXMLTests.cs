@@ -69,7 +69,12 @@ namespace Taltenia.Tests
             File.WriteAllText(outside, "new");
             extensions.Add(extension("swap.dll", "1.0", "update"));
             extensions.Add(extension(@"..\x.dll", "1.0", "update"));
+            string kept = Path.Combine(appData.taltenia, "kept.dll");
+            File.WriteAllText(kept, "old");
+            extensions.Add(extension("kept.dll", "1.0", "update"));
             configXML.update();
+            Assert.Equal("old", File.ReadAllText(kept));
+            Assert.Equal("update", extensions.Find(e => e.dll == "kept.dll").tag);
             Assert.Equal("new", File.ReadAllText(dll));
             Assert.False(File.Exists(dll + "_update"));
             Assert.True(File.Exists(outside));

@@ -39,9 +39,10 @@ namespace Taltenia.Core
                 myWriter.Close();
             }
             XmlSerializer mySerializer2 = new XmlSerializer(myconfig.GetType());
-            StreamReader myReader = new StreamReader(new FileStream(configfullfilename, FileMode.Open, FileAccess.Read));
-            myconfig = (config)mySerializer2.Deserialize(myReader);
-            myReader.Close();
+            using (StreamReader myReader = new StreamReader(new FileStream(configfullfilename, FileMode.Open, FileAccess.Read)))
+            {
+                myconfig = (config)mySerializer2.Deserialize(myReader);
+            }
 
         }
 
@@ -105,7 +106,8 @@ namespace Taltenia.Core
                         string filename = folder + "\\" + ext.dll;
                         // The dll name comes from the config file, so a value with ".." or a
                         // rooted path must not reach Delete or Move outside the app data folder.
-                        if (IsInFolder(folder, filename))
+                        // Without a pending "_update" file the installed dll is left as it is.
+                        if (IsInFolder(folder, filename) && File.Exists(filename + "_update"))
                         {
                             File.Delete(filename);
                             File.Move(filename + "_update", filename);
