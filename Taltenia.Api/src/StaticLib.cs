@@ -50,18 +50,18 @@ namespace Taltenia.Api
 
             string rootpath = GetRootSafeAppDataPath();
             string path = rootpath + @"\Nikozen";
-            string martingalepath = path + @"\taltenia";
+            string talteniapath = path + @"\taltenia";
 
             // The parent is created before the child so that each step only adds one level.
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
             }
-            if (!Directory.Exists(martingalepath))
+            if (!Directory.Exists(talteniapath))
             {
-                Directory.CreateDirectory(martingalepath);
+                Directory.CreateDirectory(talteniapath);
             }
-            return martingalepath;
+            return talteniapath;
         }
 
         static string GetRootSafeAppDataPath()
@@ -71,11 +71,11 @@ namespace Taltenia.Api
             if (IsVistaOrLater())
             {
                 // Known folder id passed to SHGetKnownFolderPath.
-                Guid isLow = new Guid(0xA520A1A4, 0x1780, 0x4FF6, 0xBD, 0x18, 0x16,
+                Guid localLowFolderId = new Guid(0xA520A1A4, 0x1780, 0x4FF6, 0xBD, 0x18, 0x16,
                     0x73, 0x43, 0xC5, 0xAF, 0x16);
                 System.Text.StringBuilder mStr = new System.Text.StringBuilder(260);
 
-                uint lResult = SHGetKnownFolderPath(ref isLow, 0, IntPtr.Zero, out mStr);
+                uint lResult = SHGetKnownFolderPath(ref localLowFolderId, 0, IntPtr.Zero, out mStr);
 
                 // Zero is S_OK; any other HRESULT is turned into a managed exception below.
                 if (lResult == 0)
